@@ -62,6 +62,24 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 	private int previousStatus;
 	private int previousAT;
 	private int articleID;
+
+	private void UpdateTimer_Tick( object sender, System.EventArgs e )
+	{
+		try
+		{
+			if( !FSUIPCConnection.IsOpen )
+			{
+				FSUIPCConnection.Open();
+			}
+			FSUIPCConnection.Process();
+			connectStatus.Text = "Connected";
+		}
+		catch( FSUIPCException )
+		{
+			FSUIPCConnection.Close();
+			connectStatus.Text = "Not connected";
+		}
+	}
 }
 
 internal static class SimDataReader
@@ -74,4 +92,13 @@ internal static class SimDataReader
     static bool firstRun;
     static byte[] bufferByte;
     static bool bufferFinished;
+}
+
+static class Program
+{
+	[System.STAThread]
+	static void Main()
+	{
+		Application.Run( new MainForm() );
+	}
 }
